@@ -13,7 +13,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
     /// <summary>
     /// DataGridに表示するDataTableを生成
     /// </summary>
-    public class DGDataManager {
+    public partial class DGDataManager {
         public const string VERSIONCOL = "_Ver";
         public const string KEYSTATECOL = "_KeyState";
         public const string KEYNUMCOL = "_KeyNum";

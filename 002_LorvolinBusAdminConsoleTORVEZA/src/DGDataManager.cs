@@ -1,15 +1,8 @@
-using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
-using System.Management;
-using System.IO.Compression;
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Newtonsoft.Json;
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
-using Lorvolin.Bus.AdminConsole.AcSettingCtrl.DevSettingData;
-using System.Net.Http;
-using Lorvolin.Bus.AdminConsole.TORVEZA.TITLESETINGIF;
-using System.Runtime.Serialization.Json;
+using Lorvolin.Bus.AdminConsole.AcSettingCtrl;
 
 namespace Lorvolin.Bus.AdminConsole.TORVEZA
 {
@@ -41,32 +34,32 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                 tempDT = new DataGridCustomColumnData();
 
                 tempDT.ColumnName = colNo.ToString();
-                // The case labels mix two enums, Define.DataGridColumnName and
+                // The case labels mix two enums, Define.ColumnID and
                 // DevSettingData.DeviceProperty, each cast to int. C# rejects duplicate case
                 // constants, so the two enums' values must stay disjoint across this switch.
                 // Renumbering either enum so that values collide stops this from compiling.
                 switch (colNo)
                 {
-                    case (int)Define.DataGridColumnName.UniqID:
+                    case (int)Define.ColumnID.UniqID:
                         // The *_DevData builders serve the device-settings grid. The builders
                         // without that suffix, from UniqIDCol onward, serve the other device
                         // grids.
                         tempDT = this.MakeUniqIdColumn_DevData();
                         break;
 
-                    case (int)Define.DataGridColumnName.ChkColumn:
+                    case (int)Define.ColumnID.ChkColumn:
                         tempDT = this.MakeCheckBoxColumn_DevData();
                         break;
 
-                    case (int)Define.DataGridColumnName.IPaddress:
+                    case (int)Define.ColumnID.IPaddress:
                         tempDT = this.MakeIPaddrColumn_DevData();
                         break;
 
-                    case (int)Define.DataGridColumnName.DeviceState:
+                    case (int)Define.ColumnID.DeviceState_DevData:
                         tempDT = this.MakeDeviceStateColumn_DevData();
                         break;
 
-                    case (int)Define.DataGridColumnName.DeviceName:
+                    case (int)Define.ColumnID.DeviceName:
                         // DeviceName and DeviceNo pass false as the last argument, and every
                         // DeviceProperty column below passes true. Keep that split when adding a
                         // column of either kind. The first argument is the enum member's name, so
@@ -74,7 +67,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                         tempDT = this.MakeColumn_DevData(DevSettingData.DeviceProperty.DeviceName.ToString(), (int)MessageId.M11140025, false);
                         break;
 
-                    case (int)Define.DataGridColumnName.DeviceNo:
+                    case (int)Define.ColumnID.DeviceNo:
                         tempDT = this.MakeColumn_DevData(DevSettingData.DeviceProperty.DeviceNo.ToString(), (int)MessageId.M11130008, false);
                         break;
 
@@ -935,381 +928,381 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                         break;
 
 
-                    case (int)Define.DataGridColumnName.UniqIDCol:
+                    case (int)Define.ColumnID.Index:
                         tempDT = this.MakeUniqIdColumn();
                         break;
 
                     // All of these identifiers get the same checkbox column. The builder takes no
                     // argument, so nothing in the column tells these identifiers apart.
-                    case (int)Define.DataGridColumnName.ChkCol:
-                    case (int)Define.DataGridColumnName.ChkCol_AllCheck:
-                    case (int)Define.DataGridColumnName.ChkCol_AllClear:
-                    case (int)Define.DataGridColumnName.ChkCol_1Check:
-                    case (int)Define.DataGridColumnName.StartStopColumn:
+                    case (int)Define.ColumnID.CheckBox:
+                    case (int)Define.ColumnID.CheckBoxAllOn:
+                    case (int)Define.ColumnID.CheckBoxFirm:
+                    case (int)Define.ColumnID.CheckBoxMacIp:
+                    case (int)Define.ColumnID.CheckBoxMatchApp:
                         tempDT = this.MakeCheckBoxColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.IPAddressExCol:
+                    case (int)Define.ColumnID.IPAddrEx:
                         tempDT = this.MakeIPaddrExColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.IPAddressCol:
+                    case (int)Define.ColumnID.IPAddr:
                         tempDT = this.MakeIPaddrColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.MachineStateCol:
+                    case (int)Define.ColumnID.MachineState:
                         tempDT = this.MakeMachineStateColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.ModelNameCol:
+                    case (int)Define.ColumnID.ModelName:
                         tempDT = this.MakeModelNameColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.MacAddressCol:
+                    case (int)Define.ColumnID.MacAddr:
                         tempDT = this.MakeMacAddrColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.SubnetCol:
+                    case (int)Define.ColumnID.SubNet:
                         tempDT = this.MakeSubnetColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.SubnetExCol:
+                    case (int)Define.ColumnID.SubNetEx:
                         tempDT = this.MakeSubnetExColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.GatewayCol:
+                    case (int)Define.ColumnID.Gateway:
                         tempDT = this.MakeGatewayColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.GatewayExCol:
+                    case (int)Define.ColumnID.GatewayEx:
                         tempDT = this.MakeGatewayExColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.IpAddressPcPortCol:
+                    case (int)Define.ColumnID.IPAddrPCPort:
                         tempDT = this.MakeIpAddressPcPortColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.SubnetPcPortCol:
+                    case (int)Define.ColumnID.SubNetPCPort:
                         tempDT = this.MakeSubnetPcPortColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.SubnetPcPortExCol:
+                    case (int)Define.ColumnID.SubNetPCPortEx:
                         tempDT = this.MakeSubnetPcPortExColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.HTTPCol:
+                    case (int)Define.ColumnID.Http:
                         tempDT = this.MakeHTTPColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.HTTPCHCol:
+                    case (int)Define.ColumnID.HttpOnly:
                         tempDT = this.MakeHTTPCHColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.HTTPExCol:
+                    case (int)Define.ColumnID.HttpEx:
                         tempDT = this.MakeHTTPExColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.HTTPExCHCol:
+                    case (int)Define.ColumnID.HttpOnlyEx:
                         tempDT = this.MakeHTTPExCHColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.UserNameCol:
+                    case (int)Define.ColumnID.UserName:
                         tempDT = this.MakeUserNameColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.UserNameExCol:
+                    case (int)Define.ColumnID.UserNameEx:
                         tempDT = this.MakeUserNameExColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.PasswordCol:
+                    case (int)Define.ColumnID.Password:
                         tempDT = this.MakePasswordColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.PasswordHiddenCol:
+                    case (int)Define.ColumnID.Password_Hidden:
                         tempDT = this.MakePasswordHiddenColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.SerialNoCol:
+                    case (int)Define.ColumnID.SerialNo:
                         tempDT = this.MakeSerialNoColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.VersionCol:
+                    case (int)Define.ColumnID.Version:
                     // VersionCol and ChkVersionCol produce identical columns.
-                    case (int)Define.DataGridColumnName.ChkVersionCol:
+                    case (int)Define.ColumnID.ExtAppVersion:
                         tempDT = this.MakeVersionColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.VersionBeforeCol:
+                    case (int)Define.ColumnID.VersionBefore:
                         tempDT = this.MakeVersionBeforeColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.DnsCol:
+                    case (int)Define.ColumnID.Dns:
                         tempDT = this.MakeDnsColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.DnsExCol:
+                    case (int)Define.ColumnID.DnsEx:
                         tempDT = this.MakeDnsExColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.ConnectModeCol:
+                    case (int)Define.ColumnID.ConnectMode:
                         tempDT = this.MakeConnectModeColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.ConnectModeExCol:
+                    case (int)Define.ColumnID.ConnectModeEx:
                         tempDT = this.MakeConnectModeExColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.StateCol:
+                    case (int)Define.ColumnID.State:
                         tempDT = this.MakeStateColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.DeviceStateCol:
+                    case (int)Define.ColumnID.DeviceState:
                         tempDT = this.MakeDeviceStateColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.DeviceStateNoColNameCol:
+                    case (int)Define.ColumnID.DeviceState_NoColName:
                         tempDT = this.MakeDeviceStateNoColNameColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.FWStateCol:
+                    case (int)Define.ColumnID.FWState:
                         tempDT = this.MakeFWStateColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.MessageCol:
+                    case (int)Define.ColumnID.Message:
                         tempDT = this.MakeMessageColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.MessageRedCol:
+                    case (int)Define.ColumnID.Message_Red:
                         tempDT = this.MakeMessageRedColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.MessageNoColNameCol:
+                    case (int)Define.ColumnID.Message_NoColName:
                         tempDT = this.MakeMessageNoColNameColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.ModelNoCol:
+                    case (int)Define.ColumnID.ModelNo:
                         tempDT = this.MakeModelNoColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.DevTypeCol:
+                    case (int)Define.ColumnID.DevType:
                         tempDT = this.MakeDevTypeColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.IntegrateModelCol:
+                    case (int)Define.ColumnID.IntegrateModel:
                         tempDT = this.MakeIntegrateModelColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.HttpStateCol:
+                    case (int)Define.ColumnID.HttpState:
                         tempDT = this.MakeHttpStateColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.ProcessCol:
+                    case (int)Define.ColumnID.State_Process:
                         tempDT = this.MakeProcessColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.CamTitleCol:
+                    case (int)Define.ColumnID.CamTitle:
                         tempDT = this.MakeCamTitleColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.QuantityCol:
+                    case (int)Define.ColumnID.Quantity:
                         tempDT = this.MakeQuantityColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.CurrentVersionCol:
+                    case (int)Define.ColumnID.CurrentVersion:
                         tempDT = this.MakeCurrentVersionColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.LatestEditionCol:
+                    case (int)Define.ColumnID.LatestEdition:
                         tempDT = this.MakeLatestEditionColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.StartTimeCol:
+                    case (int)Define.ColumnID.StartTime:
                         tempDT = this.MakeStartTimeColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.FinishTimeCol:
+                    case (int)Define.ColumnID.FinishTime:
                         tempDT = this.MakeFinishTimeColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.ProgressBarCol:
+                    case (int)Define.ColumnID.ProgressBar:
                         tempDT = this.MakeProgressBarColumn();
                         break;
 
                     // CurrVersionCol reuses the CurrentVersionCol builder, so both give the same
                     // column.
-                    case (int)Define.DataGridColumnName.CurrVersionCol:
+                    case (int)Define.ColumnID.ExtAppCurVersion:
                         tempDT = this.MakeCurrentVersionColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.ExtAppNameCol:
+                    case (int)Define.ColumnID.ExtAppName:
                         tempDT = this.MakeExtAppNameColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.MACAddressHiddenCol:
+                    case (int)Define.ColumnID.MacAddrHidden:
                         tempDT = this.MakeMacAddrHiddenColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.CamTitleHiddenCol:
+                    case (int)Define.ColumnID.CamTitleHidden:
                         tempDT = this.MakeCamTitleHiddenColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.SerialNoHiddenCol:
+                    case (int)Define.ColumnID.SerialNoHidden:
                         tempDT = this.MakeSerialNoHiddenColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.VersionHiddenCol:
+                    case (int)Define.ColumnID.VersionHidden:
                         tempDT = this.MakeVersionHiddenColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.HTTPHiddenCol:
+                    case (int)Define.ColumnID.HttpHidden:
                         tempDT = this.MakeHTTPHiddenColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.AIPrivacyGuardKeyCol:
+                    case (int)Define.ColumnID.AiPrivacyGuardKey:
                         tempDT = this.MakeAIPrivacyGuardKeyColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.AIPrivacyGuardVerCol:
+                    case (int)Define.ColumnID.AiPrivacyGuardVer:
                         tempDT = this.MakeAIPrivacyGuardVerColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.AIPrivacyGuardInstallIdCol:
+                    case (int)Define.ColumnID.AiPrivacyGuardInstallId:
                         tempDT = this.MakeAIPrivacyGuardInstallIdColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.AIVMDKeyCol:
+                    case (int)Define.ColumnID.AiVMDKey:
                         tempDT = this.MakeAIVMDKeyColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.AIVMDVerCol:
+                    case (int)Define.ColumnID.AiVMDVer:
                         tempDT = this.MakeAIVMDVerColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.AIVMDInstallIdCol:
+                    case (int)Define.ColumnID.AiVMDInstallId:
                         tempDT = this.MakeAIVMDInstallIdColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.MprIdHiddenCol:
+                    case (int)Define.ColumnID.MprId:
                         tempDT = this.MakeMprIdHiddenColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.ROMRemainSizeHiddenCol:
+                    case (int)Define.ColumnID.RomRemainSize:
                         tempDT = this.MakeROMRemainSizeHiddenColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.RAMRemainSizeHiddenCol:
+                    case (int)Define.ColumnID.RamRemainSize:
                         tempDT = this.MakeRAMRemainSizeHiddenColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.AiVMDInstallStateCol:
+                    case (int)Define.ColumnID.AiVMDInstallState:
                         tempDT = this.MakeAiVMDInstallStateColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.AiPrivacyGuardInstallStateCol:
+                    case (int)Define.ColumnID.AiPrivacyGuardInstallState:
                         tempDT = this.MakeAiPrivacyGuardInstallStateColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.NumberPlateImgCol:
+                    case (int)Define.ColumnID.NumberPlateImg:
                         tempDT = this.MakeNumberPlateImgColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.RecognitionResultCol:
+                    case (int)Define.ColumnID.RecognitionResult:
                         tempDT = this.MakeRecognitionResultColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.PlateTypeCol:
+                    case (int)Define.ColumnID.PlateType:
                         tempDT = this.MakePlateTypeColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.ReliabilityCol:
+                    case (int)Define.ColumnID.Reliability:
                         tempDT = this.MakeReliabilityColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.TimeCol:
+                    case (int)Define.ColumnID.Time:
                         tempDT = this.MakeTimeColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.AreaCol:
+                    case (int)Define.ColumnID.Area:
                         tempDT = this.MakeAreaColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.DivisionCol:
+                    case (int)Define.ColumnID.Division:
                         tempDT = this.MakeDivisionColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.PlatePositionLeftCenterCol:
+                    case (int)Define.ColumnID.PlatePositionLeftCenter:
                         tempDT = this.MakePlatePositionLeftCenterColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.PlatePositionRightCenterCol:
+                    case (int)Define.ColumnID.PlatePositionRightCenter:
                         tempDT = this.MakePlatePositionRightCenterColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.LowBrightnessPixelCol:
+                    case (int)Define.ColumnID.LowBrightnessPixel:
                         tempDT = this.MakeLowBrightnessPixelColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.HighBrightnessPixelCol:
+                    case (int)Define.ColumnID.HighBrightnessPixel:
                         tempDT = this.MakeHighBrightnessPixelColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.PlateWidthCol:
+                    case (int)Define.ColumnID.PlateWidth:
                         tempDT = this.MakePlateWidthColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.PPMCol:
+                    case (int)Define.ColumnID.PPM:
                         tempDT = this.MakePPMColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.BrightnessDefferenceCol:
+                    case (int)Define.ColumnID.BrightnessDifference:
                         tempDT = this.MakeBrightnessDefferenceColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.VehicleIDCol:
+                    case (int)Define.ColumnID.VehicleID:
                         tempDT = this.MakeVehicleIDColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.AdviceCol:
+                    case (int)Define.ColumnID.Advice:
                         tempDT = this.MakeAdviceColumn();
                         break;
 
-                    case (int)Define.DataGridColumnName.IPaddrAfterChangeCol:
+                    case (int)Define.ColumnID.IpAddr_AfterChange:
                         tempDT = this.MakeIPaddrAfterChangeColumn();
                         break;
-                    case (int)Define.DataGridColumnName.SubnetAfterChangeCol:
+                    case (int)Define.ColumnID.SubNet_AfterChange:
                         tempDT = this.MakeSubnetAfterChangeColumn();
                         break;
-                    case (int)Define.DataGridColumnName.GatewayAfterChangeCol:
+                    case (int)Define.ColumnID.Gateway_AfterChange:
                         tempDT = this.MakeGatewayAfterChangeColumn();
                         break;
-                    case (int)Define.DataGridColumnName.HTTPAfterChangexCol:
+                    case (int)Define.ColumnID.Http_AfterChange:
                         tempDT = this.MakeHTTPAfterChangexColumn();
                         break;
-                    case (int)DataGridColumnName.LandTransportBranch:
+                    case (int)Define.ColumnID.LandTransportBranch:
                         tempDT = this.MakeLandTransportBranchColumn();
                         break;
-                    case (int)DataGridColumnName.CarType:
+                    case (int)Define.ColumnID.CarType:
                         tempDT = this.MakeCarTypeColumn();
                         break;
-                    case (int)DataGridColumnName.Type:
+                    case (int)Define.ColumnID.Type:
                         tempDT = this.MakeTypeColumn();
                         break;
-                    case (int)DataGridColumnName.SequenceNumber:
+                    case (int)Define.ColumnID.SequenceNumber:
                         tempDT = this.MakeSequenceNumberColumn();
                         break;
-                    case (int)DataGridColumnName.PlateTilt:
+                    case (int)Define.ColumnID.PlateTilt:
                         tempDT = this.MakePlateTiltColumn();
                         break;
-                    case (int)DataGridColumnName.PositionArea:
+                    case (int)Define.ColumnID.PositionArea:
                         tempDT = this.MakePositionAreaColumn();
                         break;
-                    case (int)DataGridColumnName.CamStatusDispActiveTime:
+                    case (int)Define.ColumnID.CamStatusDispActiveTime:
                         tempDT = this.MakeCamStatusDispActiveTimeColumn();
                         break;
-                    case (int)DataGridColumnName.CamStatusDispCertExpiratDate:
+                    case (int)Define.ColumnID.CamStatusDispCertExpiratDate:
                         tempDT = this.MakeCamStatusDispCertExpiratDateColumn();
                         break;
-                    case (int)DataGridColumnName.FileName:
+                    case (int)Define.ColumnID.FileName:
                         tempDT = this.MakeFileNameColumn();
                         break;
 
@@ -1317,11 +1310,11 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                     // list is built. A change of wording afterwards shows only once this method
                     // runs again. The column name is then set to the identifier, overriding what
                     // the builder set.
-                    case (int)Define.DataGridColumnName.NotifyAllow:
+                    case (int)Define.ColumnID.CheckBoxNotify:
                         tempDT = this.MakeCheckBoxColumnWithTitle(AcCommon.SharedInstance.Wording.GetWord((int)MessageId.M140000013));
                         tempDT.ColumnName = Define.DataGridColumnName.NotifyAllow;
                         break;
-                    case (int)Define.DataGridColumnName.ThumbnailAllow:
+                    case (int)Define.ColumnID.CheckBoxThumbnail:
                         tempDT = this.MakeCheckBoxColumnWithTitle(AcCommon.SharedInstance.Wording.GetWord((int)MessageId.M137000006));
                         tempDT.ColumnName = Define.DataGridColumnName.ThumbnailAllow;
                         break;

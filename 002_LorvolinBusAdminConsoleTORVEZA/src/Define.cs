@@ -1,8 +1,4 @@
 using System;
-using System.Windows;
-using CommonTypes;
-using Lorvolin.Logger;
-using Lorvolin.JsonSettings;
 
 namespace Lorvolin.Bus.AdminConsole.TORVEZA
 {
@@ -325,7 +321,13 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
             SequenceNumber = 501,
             PlateTilt = 502,
             PositionArea = 503,
-            CheckBoxMatchApp = 504
+            CheckBoxMatchApp = 504,
+            UniqID = 505,
+            ChkColumn = 506,
+            IPaddress = 507,
+            DeviceState_DevData = 508,
+            DeviceName = 509,
+            DeviceNo = 510
         }
 
         /// <summary>デバイス情報区分 - アプリ定義

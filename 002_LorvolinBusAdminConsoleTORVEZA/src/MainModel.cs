@@ -2,7 +2,6 @@ using MahApps.Metro;
 using MaterialDesignThemes.Wpf;
 using MobileNotification.Model;
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 using Lorvolin.Bus.AdminConsole.AcSettingCtrl;
 using Lorvolin.Bus.AdminConsole.AcSettingCtrl.Model;
 using Lorvolin.Bus.AdminConsole.AcWpfControl;

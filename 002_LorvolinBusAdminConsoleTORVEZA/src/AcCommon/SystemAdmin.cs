@@ -1,0 +1,53 @@
+namespace Lorvolin.Bus.AdminConsole.AcCommon
+{
+    /// <summary>
+    /// System-wide device kinds and the destination the program is set up for.
+    /// </summary>
+    public class SystemAdmin
+    {
+        public static SystemAdmin SharedInstance { get; } = new SystemAdmin();
+
+        /// <summary>Destination from the settings file.</summary>
+        public CountryDestinationTypes CountryDestinationType { get; set; }
+
+        public enum DeviceCategoryType
+        {
+            Camera,
+            Recorder,
+        }
+
+        public enum ModelCamera
+        {
+            Any,
+        }
+
+        /// <summary>Recorder model numbers: the values of Define.ModelCode.</summary>
+        public enum ModelRecorder
+        {
+        }
+
+        public enum SecureNetworkType
+        {
+            Off,
+            On,
+        }
+
+        public enum NetworkIPValueType
+        {
+            Static,
+            DHCP,
+        }
+
+        public enum CountryDestinationTypes
+        {
+            JapanDestination,
+            PacificDestination,
+            GeneralDestination,
+        }
+
+        public enum eProgressDeviceStates
+        {
+            DEVICE_FAILED_TO_UPDATE,
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace Lorvolin.Bus.AdminConsole.TORVEZA
+{
+    public partial class App : Application
+    {
+    }
+}
