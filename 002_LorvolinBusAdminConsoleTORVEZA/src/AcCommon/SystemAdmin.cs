@@ -45,9 +45,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             GeneralDestination,
         }
 
+        /// <summary>Update progress of a device; 0 is a device with no update state.</summary>
         public enum eProgressDeviceStates
         {
-            DEVICE_FAILED_TO_UPDATE,
+            DEVICE_FAILED_TO_UPDATE = 1,
         }
     }
 }
