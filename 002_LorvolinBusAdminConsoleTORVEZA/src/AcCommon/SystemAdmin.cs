@@ -16,9 +16,18 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             Recorder,
         }
 
+        /// <summary>
+        /// Camera model numbers; the member name is the model name. V models are ValueCam models,
+        /// S models UniphierS2 models, G models neither.
+        /// </summary>
         public enum ModelCamera
         {
             Any,
+            CamV100,
+            CamV200,
+            CamS300,
+            CamS400,
+            CamG500,
         }
 
         /// <summary>Recorder model numbers: the values of Define.ModelCode.</summary>
