@@ -57,22 +57,13 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
         /// <summary>
         /// A new device of a known category and model: a camera whose model is a
         /// SystemAdmin.ModelCamera value or a recorder whose model is a Define.ModelCode value.
-        /// Null for anything else. The firmware version, when given, becomes its firmversion item.
+        /// Null for anything else.
         /// </summary>
         private DevSettingData DevSettingDataInstanceCreate(int type, int model, string firmVersion)
         {
             bool known = (type == (int)SystemAdmin.DeviceCategoryType.Camera && Enum.IsDefined(typeof(SystemAdmin.ModelCamera), model))
                 || (type == (int)SystemAdmin.DeviceCategoryType.Recorder && Enum.IsDefined(typeof(Define.ModelCode), model));
-            if (!known)
-            {
-                return null;
-            }
-            var data = new DevSettingData(type, model);
-            if (!string.IsNullOrEmpty(firmVersion))
-            {
-                data.SetItemValue(DevSettingData.DeviceProperty.firmversion, firmVersion);
-            }
-            return data;
+            return known ? new DevSettingData(type, model) : null;
         }
 
         /// <summary>
@@ -81,38 +72,21 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
         /// </summary>
         private void SetDevDataState(DevSettingData data)
         {
-            data.SetItemValue(DevSettingData.DeviceProperty.installsecure, (int)SystemAdmin.SecureNetworkType.On);
-            data.SetItemBeforeValue(DevSettingData.DeviceProperty.installsecure, (int)SystemAdmin.SecureNetworkType.On);
-            data.ClearValueChangeFlag(DevSettingData.DeviceProperty.installsecure);
-
-            data.SetItemValue(DevSettingData.DeviceProperty.ntp, string.Empty);
-            data.SetItemBeforeValue(DevSettingData.DeviceProperty.ntp, string.Empty);
-            data.ClearValueChangeFlag(DevSettingData.DeviceProperty.ntp);
-
-            data.SetItemValue(DevSettingData.DeviceProperty.ntp2, string.Empty);
-            data.SetItemBeforeValue(DevSettingData.DeviceProperty.ntp2, string.Empty);
-            data.ClearValueChangeFlag(DevSettingData.DeviceProperty.ntp2);
-
-            data.SetItemValue(DevSettingData.DeviceProperty.ipType, (int)SystemAdmin.NetworkIPValueType.Static);
-            data.SetItemBeforeValue(DevSettingData.DeviceProperty.ipType, (int)SystemAdmin.NetworkIPValueType.Static);
-            data.ClearValueChangeFlag(DevSettingData.DeviceProperty.ipType);
+            SetStartValue(data, DevSettingData.DeviceProperty.installsecure, (int)SystemAdmin.SecureNetworkType.On);
+            SetStartValue(data, DevSettingData.DeviceProperty.ntp, string.Empty);
+            SetStartValue(data, DevSettingData.DeviceProperty.ntp2, string.Empty);
+            SetStartValue(data, DevSettingData.DeviceProperty.ipType, (int)SystemAdmin.NetworkIPValueType.Static);
         }
 
-        /// <summary>
-        /// The index for a new device: one above the largest index in DevDataDic, 1 when it is
-        /// empty; with reuseFreeIndex, the smallest free index from 1 instead.
-        /// </summary>
+        private static void SetStartValue(DevSettingData data, DevSettingData.DeviceProperty type, object value)
+        {
+            data.SetItemBeforeValue(type, value);
+            data.SetItemValue(type, value);
+        }
+
+        /// <summary>The index for a new device: one above the largest index in DevDataDic, 1 when it is empty.</summary>
         private int GetMaxNextIndex(bool reuseFreeIndex)
         {
-            if (reuseFreeIndex)
-            {
-                int index = 1;
-                while (DevDataDic.ContainsKey(index))
-                {
-                    index++;
-                }
-                return index;
-            }
             return DevDataDic.Count == 0 ? 1 : DevDataDic.Keys.Max() + 1;
         }
     }
