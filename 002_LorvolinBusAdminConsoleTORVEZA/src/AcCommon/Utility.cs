@@ -45,14 +45,16 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             throw new NotImplementedException();
         }
 
+        /// <summary>Shows a small progress window with the word's text followed by the given text.</summary>
         public static void OpenProgressWindow(int wordId, string text)
         {
-            throw new NotImplementedException();
+            TORVEZA.ProgressWindow.Open(SharedInstance.Wording.GetWord(wordId) + text);
         }
 
+        /// <summary>Closes the progress window OpenProgressWindow showed.</summary>
         public static void CloseProgressWindow()
         {
-            throw new NotImplementedException();
+            TORVEZA.ProgressWindow.CloseCurrent();
         }
     }
 }
