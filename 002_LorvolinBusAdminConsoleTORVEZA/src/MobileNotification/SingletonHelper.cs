@@ -1,4 +1,5 @@
-using System;
+using System.IO;
+using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.TORVEZA;
 
 namespace MobileNotification.Model
@@ -11,9 +12,21 @@ namespace MobileNotification.Model
         /// <summary>The basic setting last read, or null to read it again from the database.</summary>
         public BasicSettingModel CurrentBasicSetting { get; set; }
 
+        /// <summary>
+        /// The tool password in the authentication-info file that Utility.UpdateBasicSetting writes;
+        /// empty when there is none.
+        /// </summary>
         public string LoginPassWord
         {
-            get { throw new NotImplementedException(); }
+            get
+            {
+                if (!File.Exists(Utility.UserPwdPath))
+                {
+                    return string.Empty;
+                }
+                string[] lines = File.ReadAllLines(Utility.UserPwdPath);
+                return lines.Length > 1 ? lines[1] : string.Empty;
+            }
         }
 
         /// <summary>Message the main window shows for admin-console event 1107.</summary>
