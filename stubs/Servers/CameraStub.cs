@@ -18,8 +18,10 @@ namespace Stubs
         private readonly HttpListener _listener = new HttpListener();
         private Thread _thread;
 
-        public CameraStub(string user, string password, bool noticeAlarmOn)
+        /// <summary>A camera that will listen on the given port of 127.0.0.1, or on a free one for 0.</summary>
+        public CameraStub(string user, string password, bool noticeAlarmOn, int port = 0)
         {
+            Port = port;
             _user = user;
             _password = password;
             NoticeAlarmOn = noticeAlarmOn;
@@ -31,10 +33,13 @@ namespace Stubs
         /// <summary>The port it listens on, once started.</summary>
         public int Port { get; private set; }
 
-        /// <summary>Starts listening on 127.0.0.1 at a free port.</summary>
+        /// <summary>Starts listening on 127.0.0.1, at a free port unless one was given.</summary>
         public void Start()
         {
-            Port = FreePort();
+            if (Port == 0)
+            {
+                Port = FreePort();
+            }
             _listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
             _listener.AuthenticationSchemes = AuthenticationSchemes.Basic;
             _listener.Start();

@@ -85,6 +85,15 @@ namespace Stubs
             }
         }
 
+        /// <summary>Registers a tool under the ID, as a registration request would.</summary>
+        public void AddTool(string toolId, string name, string port, string password)
+        {
+            lock (_lock)
+            {
+                _tools[toolId] = new Tool { Name = name, Port = port, Password = password, MaintenanceRevision = _maintenanceRevision };
+            }
+        }
+
         /// <summary>A copy of the tool the server keeps under the ID, or null.</summary>
         public Tool GetTool(string toolId)
         {
