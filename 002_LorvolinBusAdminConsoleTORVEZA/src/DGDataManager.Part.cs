@@ -109,9 +109,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
 
         private DataGridCustomColumnData MakeCheckBoxColumnWithTitle(string title)
         {
-            var column = MakeCheckBox(MakeColumn(Define.DataGridColumnName.Check, 0));
-            column.Header = title;
-            return column;
+            return MakeCheckBox(new DataGridCustomColumnData { ColumnName = Define.DataGridColumnName.Check, Header = title });
         }
 
         /// <summary>A column with its caption from the word table; the fixed columns take their Define.ColumnID as word ID.</summary>

@@ -73,40 +73,38 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
         /// <summary>Stops a Windows service and waits until it has stopped; a failure is logged, not thrown.</summary>
         public static void ServiceStop(string serviceName)
         {
-            try
-            {
-                using (var service = new ServiceController(serviceName))
-                {
-                    if (service.Status != ServiceControllerStatus.Stopped)
-                    {
-                        service.Stop();
-                        service.WaitForStatus(ServiceControllerStatus.Stopped, ServiceWaitTime);
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                SharedInstance.AppLog.Write(LogLevel.EXCP, nameof(Utility), string.Empty, nameof(ServiceStop), serviceName, ex.Message, "", "");
-            }
+            ChangeServiceStatus(serviceName, ServiceControllerStatus.Stopped, nameof(ServiceStop));
         }
 
         /// <summary>Starts a Windows service and waits until it runs; a failure is logged, not thrown.</summary>
         public static void ServiceStart(string serviceName)
         {
+            ChangeServiceStatus(serviceName, ServiceControllerStatus.Running, nameof(ServiceStart));
+        }
+
+        private static void ChangeServiceStatus(string serviceName, ServiceControllerStatus status, string methodName)
+        {
             try
             {
                 using (var service = new ServiceController(serviceName))
                 {
-                    if (service.Status != ServiceControllerStatus.Running)
+                    if (service.Status != status)
                     {
-                        service.Start();
-                        service.WaitForStatus(ServiceControllerStatus.Running, ServiceWaitTime);
+                        if (status == ServiceControllerStatus.Stopped)
+                        {
+                            service.Stop();
+                        }
+                        else
+                        {
+                            service.Start();
+                        }
+                        service.WaitForStatus(status, ServiceWaitTime);
                     }
                 }
             }
             catch (Exception ex)
             {
-                SharedInstance.AppLog.Write(LogLevel.EXCP, nameof(Utility), string.Empty, nameof(ServiceStart), serviceName, ex.Message, "", "");
+                SharedInstance.AppLog.Write(LogLevel.EXCP, nameof(Utility), string.Empty, methodName, serviceName, ex.Message, "", "");
             }
         }
 
