@@ -84,8 +84,11 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
             data.SetItemValue(type, value);
         }
 
-        /// <summary>The index for a new device: one above the largest index in DevDataDic, 1 when it is empty.</summary>
-        private int GetMaxNextIndex(bool reuseFreeIndex)
+        /// <summary>
+        /// The index for a new device: one above the largest index in DevDataDic, 1 when it is empty.
+        /// Freed indexes are not reused, as the only call (reuse false) asks.
+        /// </summary>
+        private int GetMaxNextIndex(bool reuse)
         {
             return DevDataDic.Count == 0 ? 1 : DevDataDic.Keys.Max() + 1;
         }
