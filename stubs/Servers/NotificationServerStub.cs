@@ -15,7 +15,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 
@@ -43,14 +42,7 @@ namespace Stubs
         /// <summary>Listens on the given port of 127.0.0.1, or on a free one the OS picks for 0.</summary>
         public NotificationServerStub(int port = 0)
         {
-            if (port == 0)
-            {
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-            }
-            Port = port;
+            Port = port == 0 ? CameraStub.FreePort() : port;
             _listener.Prefixes.Add(BaseUrl + "/");
         }
 
@@ -196,7 +188,7 @@ namespace Stubs
                     {
                         return Error("E001", "The tool ID is already registered.");
                     }
-                    _tools[toolId] = new Tool { Name = Field(form, "tool_name"), Port = Field(form, "tool_port"), Password = password, MaintenanceRevision = _maintenanceRevision };
+                    AddTool(toolId, Field(form, "tool_name"), Field(form, "tool_port"), password);
                     return "result=ok";
                 }
                 if (!known)
