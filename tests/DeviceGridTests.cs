@@ -208,7 +208,6 @@ namespace Tests
             TestData.UseFreshDataFolder();
             var manager = new DGDataManager();
             DataTable dt = PackerTable(manager, Define.ColumnID.Index, Define.ColumnID.CheckBoxFirm, Define.ColumnID.IPAddr, Define.ColumnID.State_Process, Define.ColumnID.DeviceState, Define.ColumnID.Http);
-            dt.Columns.Add(Define.DataGridColumnName.IPAddr + "_Sort", typeof(int));
 
             manager.PackDataTable(ref dt, new List<TargetDeviceInfo>
             {

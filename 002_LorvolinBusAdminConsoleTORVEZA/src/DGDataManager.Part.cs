@@ -19,8 +19,9 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
         /// Builds the DataTable of a device grid and adds it to viewItemList as
         /// Define.ItemID.DeviceListView_DataTable: a hidden Index column holding each device's key
         /// in devDataDic, one column per column ID named as MakeColumnList names it, each with its
-        /// style column, and the app columns when an app list is given. Keeps colIDList for
-        /// MakeColumnList and the packers. With getErrItem, devices with an item in error are left out.
+        /// style column (IPAddr also with its sort column), and the app columns when an app list
+        /// is given. Keeps colIDList for MakeColumnList and the packers. With getErrItem, devices
+        /// with an item in error are left out.
         /// </summary>
         public void MakeDgData(ItemWordCtrl objItemWordCtrl, List<int> colIDList, Dictionary<int, DevSettingData> devDataDic,
                                ref List<ViewItemData> viewItemList, bool getErrItem, Dictionary<int, Double> colWidthDic = null,
@@ -42,6 +43,10 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                 {
                     dt.Columns.Add(column.ColumnName, typeof(object));
                     dt.Columns.Add(column.ColumnName + CELLSTYLECOL, typeof(int));
+                    if (column.ColumnName == Define.DataGridColumnName.IPAddr)
+                    {
+                        dt.Columns.Add(column.ColumnName + "_Sort", typeof(int)); // PackDataRow's sort column
+                    }
                 }
             }
 
