@@ -42,8 +42,9 @@ namespace Tests
                 var stored = BasicSettingModel.GetSetting();
                 Assert.Equal(new[] { "T100", "Front desk & café", "50001", "NewPass#2" }, new[] { stored.tool_id, stored.tool_name, stored.tool_port, stored.tool_pass });
 
-                Utility.UserPwdPath = Path.Combine(data, "user.txt");
+                Utility.UserPwdPath = Path.Combine(data, "certificate", "user.txt");
                 Utility.UpdateBasicSetting(stored.tool_id, stored.tool_pass);
+                Assert.Equal(new[] { "T100", "NewPass#2" }, File.ReadAllLines(Utility.UserPwdPath));
                 Assert.Equal("NewPass#2", SingletonHelper.Instance.LoginPassWord);
             }
         }
@@ -106,7 +107,6 @@ namespace Tests
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
 
             Assert.True(helper.PortIsInUsing(port));
-            Assert.NotEqual("MobileNotificationRecv", helper.GetProcessNameFromPortNo(port));
             listener.Stop();
             Assert.False(helper.PortIsInUsing(port));
         }

@@ -46,9 +46,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             }
         }
 
-        /// <summary>Writes the tool ID and the tool password to the authentication-info file (UserPwdPath).</summary>
+        /// <summary>
+        /// Writes the tool ID and the tool password to the authentication-info file (UserPwdPath),
+        /// creating its folder when it is missing.
+        /// </summary>
         public static void UpdateBasicSetting(string toolId, string toolPass)
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(UserPwdPath));
             File.WriteAllLines(UserPwdPath, new[] { toolId, toolPass });
         }
 
