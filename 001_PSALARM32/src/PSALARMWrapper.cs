@@ -8,6 +8,7 @@ namespace PSALARM32
 		private unsafe void ReleaseAlarmReceiver()
 		{
 			Module1.DeleteAlarmRcv(this.m_IPSAPI);
+			this.m_IPSAPI = null;
 			this.m_delegate_alarm = null;
 			this.m_delegate_error = null;
 			// Keeps this wrapper reachable until DeleteAlarmRcv has returned, so it cannot be
