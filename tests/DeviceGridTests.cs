@@ -191,14 +191,14 @@ namespace Tests
         {
             TestData.UseFreshDataFolder();
             var manager = new DGDataManager();
-            DataTable dt = PackerTable(manager, Define.ColumnID.Index, Define.ColumnID.RecognitionResult, Define.ColumnID.Area);
+            DataTable dt = PackerTable(manager, Define.ColumnID.Index, Define.ColumnID.RecognitionResult, Define.ColumnID.Area, Define.ColumnID.PPM, Define.ColumnID.PlateTilt);
             var device = new DevSettingData(0, 0);
-            device.ListLprResultInfo.Add(new LprResultInfo { Pref = "North", ThreeNumber = "300", TypeHiragana = "a", FourNumber = "1234", Area = 2 });
+            device.ListLprResultInfo.Add(new LprResultInfo { Pref = "North", ThreeNumber = "300", TypeHiragana = "a", FourNumber = "1234", Area = 2, Ppm = 40, Plate_Tilt = 5 });
             device.ListLprResultInfo.Add(new LprResultInfo { Pref = "North", ThreeNumber = "300", TypeHiragana = "", FourNumber = "1234" });
 
             manager.PackDataTableUnit(ref dt, device);
 
-            Assert.Equal(new object[] { 1, "North 300" + System.Environment.NewLine + "a 1234", "2" }, new[] { "Index", "RecognitionResult", "Area" }.Select(c => dt.Rows[0][c]));
+            Assert.Equal(new object[] { 1, "North 300" + System.Environment.NewLine + "a 1234", "2", 40d, 5d }, new[] { "Index", "RecognitionResult", "Area", "PPM", "PlateTilt" }.Select(c => dt.Rows[0][c]));
             Assert.Equal(new object[] { 2, "Not recognised" }, new[] { "Index", "RecognitionResult" }.Select(c => dt.Rows[1][c]));
         }
 

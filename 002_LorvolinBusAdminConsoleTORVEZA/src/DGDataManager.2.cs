@@ -316,7 +316,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                                 }
                             // ナンバー傾き
                             case 502: {
-                                    dr[Define.DataGridColumnName.PlateTilt] = obj.Ppm;
+                                    dr[Define.DataGridColumnName.PlateTilt] = obj.Plate_Tilt;
                                     break;
                                 }
                             // 位置金鋲

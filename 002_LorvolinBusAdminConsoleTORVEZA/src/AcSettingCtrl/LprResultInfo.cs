@@ -19,6 +19,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
         public double Level_Hi { get; set; }
         public int Plate_Width { get; set; }
         public double Ppm { get; set; }
+        public double Plate_Tilt { get; set; }
         public double BrightDiff { get; set; }
         public int PlateCountID { get; set; }
         public int AreaIn { get; set; }
