@@ -1,4 +1,5 @@
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Lorvolin.Bus.AdminConsole.AcCommon;
@@ -81,13 +82,19 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public async Task AnEmptyTableGivesNoDevices()
+        [Theory]
+        [InlineData(false, 1)]
+        [InlineData(true, -1)]
+        public async Task AnEmptyTableGivesNoDevicesAndAnUnreadableDatabaseAFailure(bool unreadable, int expected)
         {
-            TestData.UseFreshDataFolder();
+            string data = TestData.UseFreshDataFolder();
+            if (unreadable)
+            {
+                File.WriteAllText(Path.Combine(data, Define.DBFileName), "This text file stands where the device database should be.");
+            }
             var model = new MainModel();
 
-            await model.GetDeviceListFromDB();
+            Assert.Equal(expected, await model.GetDeviceListFromDB());
 
             Assert.Empty(model.DevDataDic);
         }

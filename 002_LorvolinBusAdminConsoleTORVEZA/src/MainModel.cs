@@ -234,12 +234,12 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
         {
             // The database read and the per-device network calls run off the calling thread, so
             // the UI stays responsive while the list loads.
-            await Task.Run
+            int result = await Task.Run
             (
                 ()=>
                 {
                     // Any exception, including a failed cast of a null database column to string,
-                    // ends the loop. Rows already added stay in DevDataDic.
+                    // ends the loop and gives -1. Rows already added stay in DevDataDic.
                     try
                     {
                         //データテーブル取得 
@@ -363,7 +363,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                     }
                 }
             );
-            return 1;
+            return result;
         }
 
         /// <summary>
