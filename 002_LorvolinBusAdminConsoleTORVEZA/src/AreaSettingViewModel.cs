@@ -257,9 +257,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
             set
             {
                 _error_title = value;
-                // The name raised here is "error_title", not "ErrorTitle", so bindings to
-                // ErrorTitle are not notified by this setter.
-                RaisePropertyChanged("error_title");
+                RaisePropertyChanged(nameof(ErrorTitle));
             }
         }
 
@@ -313,8 +311,8 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                 // Fresh SecureStrings run the validators and clear old entries after each load.
                 Password = new SecureString();
                 RePassword = new SecureString();
-                // Input length is limited to 15, while validation accepts 8 to 32 characters.
-                InputLimitPassword = AcWpfUtility.CreateInputLimit(15);
+                // Input length is limited to 32, the longest password validation accepts.
+                InputLimitPassword = AcWpfUtility.CreateInputLimit(32);
                 return 1;
 
             }
@@ -373,6 +371,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                 var basicSetting = SingletonHelper.Instance.CurrentBasicSetting == null ? BasicSettingModel.GetSetting() : SingletonHelper.Instance.CurrentBasicSetting;
                 if (basicSetting != null)
                 {
+                    OkButtonEnable = false;
                     if (NotificationToolNameValue != basicSetting.tool_name)
                     {
                         OkButtonEnable = true;
@@ -382,12 +381,9 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                         OkButtonEnable = true;
                     }
 
-                    // Empty Password and RePassword both enable OK, even when the name and port
-                    // match the stored setting, so this result overrides the name and port checks
-                    // above.
                     if ((Password == null || Password.Length == 0) && (RePassword == null || RePassword.Length == 0))
                     {
-                        OkButtonEnable = true;
+                        // Empty Password and RePassword leave the result of the name and port checks above.
                     }
                     else
                     {
@@ -594,6 +590,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
             }
             catch (Exception)
             {
+                return false;
             }
 
             return true;
@@ -644,6 +641,21 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
             // The setting is fetched again before editing, so fields not on this screen keep their
             // stored values.
             BasicSetting = BasicSettingModel.GetSetting();
+            // A database that can't be read gives no setting: the save stops with the error message.
+            if (BasicSetting == null)
+            {
+                Utility.CloseProgressWindow();
+                new MessageBoxManager()
+                {
+                    WindowTitle = ErrorTitle,
+                    TextMessage = Utility.GetErrorMessage(Define.ERROR_CODE_SAVE_EXCEPTION),
+                    MsgBoxButton = MessageBoxButton.OK,
+                    MsgBoxImage = MessageBoxImage.Exclamation,
+                    OwnerWin = SingletonHelper.Instance.MainWindow
+                }.OpenMessageBox();
+                OkProcessing = false;
+                return;
+            }
 
             var errCode = string.Empty;
             var errMessage = string.Empty;
@@ -746,7 +758,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
             {
                 // The new password is kept locally only after the server accepted it, so
                 // SetPwdStateMsg below compares against the saved value.
-                if (!string.IsNullOrEmpty(BasicSetting.tool_pass) && !string.IsNullOrEmpty(BasicSetting.tool_pass_new))
+                if (!string.IsNullOrEmpty(BasicSetting.tool_pass_new))
                 {
                     if (!BasicSetting.tool_pass.Equals(BasicSetting.tool_pass_new))
                     {
