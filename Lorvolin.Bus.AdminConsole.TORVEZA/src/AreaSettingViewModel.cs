@@ -142,13 +142,13 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                     // "70000" becomes "65523".
                     int iValue = int.Parse(value);
 
-                    if (iValue < 1)
+                    if (iValue < Define.PortMinValue)
                     {
-                        _recvMsgPortValue = 1.ToString();
+                        _recvMsgPortValue = Define.PortMinValue.ToString();
                     }
-                    else if (iValue > 65523)
+                    else if (iValue > Define.PortMaxValue)
                     {
-                        _recvMsgPortValue = 65523.ToString();
+                        _recvMsgPortValue = Define.PortMaxValue.ToString();
                     }
                     else
                     {
@@ -345,7 +345,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
 
         public void GetToolId()
         {
-            NotificationToolIdValue = Utility.GetRegistry("SOFTWARE\\\\garsaVik\\\\MobileNotification", "tid");
+            NotificationToolIdValue = Utility.GetRegistry(Define.REGISTRY_KEY_PATH, Define.REGISTRY_KEY_NAME);
         }
 
         private void CheckOkBtnEnable()
@@ -435,8 +435,8 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                 // The ID counts as invalid when it is empty or equals either of the two
                 // placeholder words, so a placeholder shown in the field is never saved as an ID.
                 if (string.IsNullOrEmpty(NotificationToolIdValue) ||
-                    NotificationToolIdValue.Equals(SharedInstance.Wording.GetWord(Convert.ToInt32("139000014"))) ||
-                    NotificationToolIdValue.Equals(SharedInstance.Wording.GetWord(Convert.ToInt32("139000015"))))
+                    NotificationToolIdValue.Equals(SharedInstance.Wording.GetWord(Convert.ToInt32(Define.ErrorCodeIds.ServiceIdCreateErrorNetwork))) ||
+                    NotificationToolIdValue.Equals(SharedInstance.Wording.GetWord(Convert.ToInt32(Define.ErrorCodeIds.ServiceIdCreateErrorRegist))))
                 {
                     return false;
                 }
@@ -551,7 +551,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                     ServiceHelper helper = new ServiceHelper();
                     // When the port is already held by the receive service itself, the port counts
                     // as usable and the in-use check is skipped.
-                    if (string.Compare("MobileNotificationRecv", helper.GetProcessNameFromPortNo(int.Parse(RecvMsgPortValue))) == 0)
+                    if (string.Compare(Define.SERVICE_ID_MNR, helper.GetProcessNameFromPortNo(int.Parse(RecvMsgPortValue))) == 0)
                     {
                         return true;
                     }
@@ -607,7 +607,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                                 "", ""
                                 );
 
-            Utility.OpenProgressWindow(11150092, string.Empty);
+            Utility.OpenProgressWindow(Define.WORD_ID_LOADING, string.Empty);
             // bIsUpdatePort stays true unless the port check fails; on failure the port is not
             // written, but the other fields are still saved.
             var bIsUpdatePort = true;
@@ -723,15 +723,15 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
             {
                 if (iRet == -1)
                 {
-                    errCode = "EXCEPTION";
+                    errCode = Define.ERROR_CODE_SAVE_EXCEPTION;
                 }
                 else if (iRet == -3)
                 {
-                    errCode = "MAINTENANCE";
+                    errCode = Define.ERROR_CODE_MAINTENANCE;
                 }
                 else if (iRet == -4)
                 {
-                    errCode = "EXCEPTION";
+                    errCode = Define.ERROR_CODE_SAVE_EXCEPTION;
                     SingletonHelper.Instance.MainWindow.MainController.UpdateHomeBasicToolId(-1);
                 }
 
@@ -776,8 +776,8 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                 {
                     await Task.Run(() =>
                     {
-                        Utility.ServiceStop("MobileNotificationRecv");    // サービス停止
-                        Utility.ServiceStart("MobileNotificationRecv");   // サービス起動
+                        Utility.ServiceStop(Define.SERVICE_ID_MNR);    // サービス停止
+                        Utility.ServiceStart(Define.SERVICE_ID_MNR);   // サービス起動
                         GenerateAdminConsoleEvent(1102);
                     });
 

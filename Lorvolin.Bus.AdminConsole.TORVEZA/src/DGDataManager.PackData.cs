@@ -79,7 +79,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                             }
                             // The key-state style is reset to normal on every pass, so a style
                             // left from an earlier fill does not remain.
-                            strAppVerKeyStateName = string.Format("{0}{1}{2}", supportApp.ExtKind, KEYSTATECOL, "_CellStyleInfo");
+                            strAppVerKeyStateName = string.Format("{0}{1}{2}", supportApp.ExtKind, KEYSTATECOL, CELLSTYLECOL);
                             if (dt.Columns.Contains(strAppVerKeyStateName)) {
                                 dr[strAppVerKeyStateName] = DataGridCustom.CELLSTYLE_NORMAL;
                             }
@@ -96,10 +96,10 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                                     // where GetInstallAppState may show remaining trial days.
                                     if (appInfo.RegKeyState == 0 || appInfo.RegKeyState == 2) {
                                         // 認証処理の完了前かあるいは認証エラーなら試用ライセンス残日数があるかもしれないので太字
-                                        string strTheStyleUpdateKeyNumCol = string.Format("{0}{1}{2}", supportApp.ExtKind, KEYNUMCOL, "_CellStyleInfo");
+                                        string strTheStyleUpdateKeyNumCol = string.Format("{0}{1}{2}", supportApp.ExtKind, KEYNUMCOL, CELLSTYLECOL);
                                         // This style column is written without a Contains check. A
                                         // table that has the key number column must also have its
-                                        // "_CellStyleInfo" partner, or this line throws.
+                                        // CELLSTYLECOL partner, or this line throws.
                                         dr[strTheStyleUpdateKeyNumCol] = DataGridCustom.CELLSTYLE_BOLD;
                                     }
                                 } else {
@@ -112,7 +112,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                             }
 
                             // アクティベーションID
-                            string strAkIdColCellStyleColName = string.Format("{0}{1}{2}", supportApp.ExtKind, AKIDCOL, "_CellStyleInfo");
+                            string strAkIdColCellStyleColName = string.Format("{0}{1}{2}", supportApp.ExtKind, AKIDCOL, CELLSTYLECOL);
                             // The style is reset to normal before the value is written. Only the
                             // state-0 branch below raises it to bold.
                             if (dt.Columns.Contains(strAkIdColCellStyleColName)) {
@@ -131,7 +131,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                                     // state 0, not for state 2.
                                     if (appInfo.RegKeyState == 0) {
                                         // 認証処理の完了前なら試用ライセンス残日数があるかもしれないので太字
-                                        string strTheStyleUpdateKeyNumCol = string.Format("{0}{1}{2}", supportApp.ExtKind, AKIDCOL, "_CellStyleInfo");
+                                        string strTheStyleUpdateKeyNumCol = string.Format("{0}{1}{2}", supportApp.ExtKind, AKIDCOL, CELLSTYLECOL);
                                         // As with the key number, the style column is assumed to
                                         // exist whenever the value column does.
                                         dr[strTheStyleUpdateKeyNumCol] = DataGridCustom.CELLSTYLE_BOLD;
@@ -142,7 +142,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                             }
 
                             // 遠隔アップデートID
-                            string strCryptIdColCellStyleColName = string.Format("{0}{1}{2}", supportApp.ExtKind, CRYPTIDCOL, "_CellStyleInfo");
+                            string strCryptIdColCellStyleColName = string.Format("{0}{1}{2}", supportApp.ExtKind, CRYPTIDCOL, CELLSTYLECOL);
                             if (dt.Columns.Contains(strCryptIdColCellStyleColName)) {
                                 dr[strCryptIdColCellStyleColName] = DataGridCustom.CELLSTYLE_NORMAL;
                             }
@@ -157,7 +157,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                                     dr[strCryptIdColName] = Utility.Delimit4digitInHyphen(appInfo.CryptNo);
                                     if (appInfo.RegKeyState == 0) {
                                         // 認証処理の完了前なら試用ライセンス残日数があるかもしれないので太字
-                                        string strTheStyleUpdateKeyNumCol = string.Format("{0}{1}{2}", supportApp.ExtKind, CRYPTIDCOL, "_CellStyleInfo");
+                                        string strTheStyleUpdateKeyNumCol = string.Format("{0}{1}{2}", supportApp.ExtKind, CRYPTIDCOL, CELLSTYLECOL);
                                         // Same assumption: the CryptID style column must exist
                                         // alongside the CryptID column.
                                         dr[strTheStyleUpdateKeyNumCol] = DataGridCustom.CELLSTYLE_BOLD;
@@ -194,13 +194,13 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
 
                         switch (kind) {
                             // No.
-                            case 403: {
+                            case (int)Define.ColumnID.Index: {
                                     dr[Define.DataGridColumnName.Index] = row;
                                 }
                                 break;
 
                             // 車番画像
-                            case 475: {
+                            case (int)Define.ColumnID.NumberPlateImg: {
                                     // JpegSavePath is combined with the shared data folder. If
                                     // JpegSavePath is an absolute path, Path.Combine returns it
                                     // unchanged.
@@ -208,7 +208,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                                     break;
                                 }
                             // 認識結果
-                            case 476: {
+                            case (int)Define.ColumnID.RecognitionResult: {
                                     strBld = new StringBuilder();
                                     // The two-line reading is built only when all four plate parts
                                     // are non-empty. Otherwise a fixed wording is shown in their
@@ -230,97 +230,97 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                                 }
                                 break;
                             // 車種
-                            case 477: {
+                            case (int)Define.ColumnID.PlateType: {
                                     dr[Define.DataGridColumnName.PlateType] = obj.PlateType;
                                     break;
                                 }
                             // 信頼度
-                            case 478: {
+                            case (int)Define.ColumnID.Reliability: {
                                     dr[Define.DataGridColumnName.Reliability] = obj.Score;
                                     break;
                                 }
                             // 時刻
-                            case 479: {
+                            case (int)Define.ColumnID.Time: {
                                     dr[Define.DataGridColumnName.Time] = obj.RecogTime;
                                     break;
                                 }
                             // 地域
-                            case 480: {
+                            case (int)Define.ColumnID.Area: {
                                     dr[Define.DataGridColumnName.Area] = obj.Area.ToString();
                                     break;
                                 }
                             // 区分
-                            case 481: {
+                            case (int)Define.ColumnID.Division: {
                                     dr[Define.DataGridColumnName.Division] = obj.InOut.ToString();
                                     break;
                                 }
                             // 左中心座標
-                            case 482: {
+                            case (int)Define.ColumnID.PlatePositionLeftCenter: {
                                     dr[Define.DataGridColumnName.PlatePositionLeftCenter] = obj.Plate_Lpoint;
                                     break;
                                 }
                             // 右中心座標
-                            case 483: {
+                            case (int)Define.ColumnID.PlatePositionRightCenter: {
                                     dr[Define.DataGridColumnName.PlatePositionRightCenter] = obj.Plate_Rpoint;
                                     break;
                                 }
                             // 低輝度画素割合
-                            case 484: {
+                            case (int)Define.ColumnID.LowBrightnessPixel: {
                                     dr[Define.DataGridColumnName.LowBrightnessPixel] = obj.Level_Lo;
                                     break;
                                 }
                             // 高輝度画素割合
-                            case 485: {
+                            case (int)Define.ColumnID.HighBrightnessPixel: {
                                     dr[Define.DataGridColumnName.HighBrightnessPixel] = obj.Level_Hi;
                                     break;
                                 }
                             // ナンバー幅
-                            case 486: {
+                            case (int)Define.ColumnID.PlateWidth: {
                                     dr[Define.DataGridColumnName.PlateWidth] = obj.Plate_Width;
                                     break;
                                 }
                             // ピクセル数
-                            case 487: {
+                            case (int)Define.ColumnID.PPM: {
                                     dr[Define.DataGridColumnName.PPM] = obj.Ppm;
                                     break;
                                 }
                             // 輝度差
-                            case 488: {
+                            case (int)Define.ColumnID.BrightnessDifference: {
                                     dr[Define.DataGridColumnName.BrightnessDifference] = obj.BrightDiff;
                                     break;
                                 }
                             // 車両ID
-                            case 489: {
+                            case (int)Define.ColumnID.VehicleID: {
                                     dr[Define.DataGridColumnName.VehicleID] = obj.PlateCountID;
                                     break;
                                 }
                             // 陸運支局
-                            case 498: {
+                            case (int)Define.ColumnID.LandTransportBranch: {
                                     dr[Define.DataGridColumnName.LandTransportBranch] = obj.Pref;
                                     break;
                                 }
                             // 分類番号
-                            case 499: {
+                            case (int)Define.ColumnID.CarType: {
                                     dr[Define.DataGridColumnName.CarType] = obj.ThreeNumber;
                                     break;
                                 }
                             // 種別
-                            case 500: {
+                            case (int)Define.ColumnID.Type: {
                                     dr[Define.DataGridColumnName.Type] = obj.TypeHiragana;
                                     break;
                                 }
                             // 一連指定番号
-                            case 501: {
+                            case (int)Define.ColumnID.SequenceNumber: {
                                     dr[Define.DataGridColumnName.SequenceNumber] = obj.FourNumber;
                                     break;
                                 }
                             // ナンバー傾き
-                            case 502: {
+                            case (int)Define.ColumnID.PlateTilt: {
                                     dr[Define.DataGridColumnName.PlateTilt] = obj.Plate_Tilt;
                                     break;
                                 }
                             // 位置金鋲
-                            case 503: {
+                            case (int)Define.ColumnID.PositionArea: {
                                     dr[Define.DataGridColumnName.PositionArea] = obj.AreaIn;
                                     break;
                                 }
@@ -351,7 +351,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
             // item wording. Input types 1, 2, 3 and 5 return the raw value. Any other type returns
             // null.
             switch (inputType) {
-                case 0: //コンボボックス
+                case DevSettingData.INPUT_COMBO: //コンボボックス
                     devData.GetItemValue(type, ref tmp);
                     if (tmp != null) {
                         // The value must be a boxed int for a combo-box item, or this cast throws.
@@ -364,19 +364,19 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                     }
                     break;
 
-                case 1: //テキストBOX
+                case DevSettingData.INPUT_TEXT: //テキストBOX
                     devData.GetItemValue(type, ref tmp);
                     break;
 
-                case 2: //チェックボックス
+                case DevSettingData.INPUT_CHECK: //チェックボックス
                     devData.GetItemValue(type, ref tmp);
                     break;
 
-                case 5: //PASSWORD
+                case DevSettingData.INPUT_PASSWORD: //PASSWORD
                     devData.GetItemValue(type, ref tmp);
                     break;
 
-                case 3: //状態
+                case DevSettingData.INPUT_STATE: //状態
                     devData.GetItemValue(type, ref tmp);
                     break;
             }
@@ -401,7 +401,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
             // from the per-channel property at chNo. The two must describe the same item.
             devData.GetItemInputType(type, ref inputType);
             switch (inputType) {
-                case 0: //コンボボックス
+                case DevSettingData.INPUT_COMBO: //コンボボックス
                     devData.GetItemValue(typeCh, ref tmp, chNo);
                     if (tmp != null) {
                         int val = (int)tmp;
@@ -413,19 +413,19 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                     }
                     break;
 
-                case 1: //テキストBOX
+                case DevSettingData.INPUT_TEXT: //テキストBOX
                     devData.GetItemValue(typeCh, ref tmp, chNo);
                     break;
 
-                case 5: //Passwordの場合
+                case DevSettingData.INPUT_PASSWORD: //Passwordの場合
                     devData.GetItemValue(typeCh, ref tmp, chNo);
                     break;
 
-                case 2: //チェックボックス
+                case DevSettingData.INPUT_CHECK: //チェックボックス
                     devData.GetItemValue(typeCh, ref tmp, chNo);
                     break;
 
-                case 3: //状態
+                case DevSettingData.INPUT_STATE: //状態
                     devData.GetItemValue(typeCh, ref tmp, chNo);
                     break;
             }
@@ -440,7 +440,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
             // A null or empty value is returned unchanged, so an unset password stays blank. Any
             // other value becomes the same fixed mask, which hides its length.
             if (targetValue != null && targetValue.ToString() != "") {
-                targetValue = "●●●●●";
+                targetValue = Define.PASSWORD_MASK_VIEW;
             }
             return targetValue;
         }
@@ -622,32 +622,32 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
         public void PackDataRow(ref DataRow rw, List<int> colIDList, TargetDeviceInfo devInfo) {
             foreach (var kind in colIDList) {
                 switch (kind) {
-                    case 403: { //No.
+                    case (int)Define.ColumnID.Index: { //No.
                             rw[Define.DataGridColumnName.Index] = devInfo.Id;
                             break;
                         }
 
                     // The selection, normal, caution and state column IDs all write the same Check
                     // column and its style. Only one of them is expected in a given column list.
-                    case 404: { //選択
+                    case (int)Define.ColumnID.CheckBox: { //選択
                             rw[Define.DataGridColumnName.Check] = devInfo.CheckBox;
-                            string strTheStyleColName = string.Format("{0}{1}", Define.DataGridColumnName.Check, "_CellStyleInfo");
+                            string strTheStyleColName = string.Format("{0}{1}", Define.DataGridColumnName.Check, CELLSTYLECOL);
                             rw[strTheStyleColName] = DataGridCustom.CELLSTYLE_NORMAL;
                             break;
                         }
 
-                    case 405: { //正常
+                    case (int)Define.ColumnID.CheckBoxAllOn: { //正常
                             // This column ID always ticks the check box, whatever devInfo.CheckBox
                             // holds.
                             rw[Define.DataGridColumnName.Check] = true;
-                            string strTheStyleColName = string.Format("{0}{1}", Define.DataGridColumnName.Check, "_CellStyleInfo");
+                            string strTheStyleColName = string.Format("{0}{1}", Define.DataGridColumnName.Check, CELLSTYLECOL);
                             rw[strTheStyleColName] = DataGridCustom.CELLSTYLE_NORMAL;
                             break;
                         }
 
-                    case 406: { //注意
+                    case (int)Define.ColumnID.CheckBoxFirm: { //注意
                             rw[Define.DataGridColumnName.Check] = devInfo.CheckBox;
-                            string strTheStyleColName = string.Format("{0}{1}", Define.DataGridColumnName.Check, "_CellStyleInfo");
+                            string strTheStyleColName = string.Format("{0}{1}", Define.DataGridColumnName.Check, CELLSTYLECOL);
                             // On the caution column, a device with any message gets the disabled
                             // style on its check cell.
                             if (devInfo.Message.Length == 0) {
@@ -658,9 +658,9 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                             break;
                         }
 
-                    case 504: { //状態
+                    case (int)Define.ColumnID.CheckBoxMatchApp: { //状態
                             rw[Define.DataGridColumnName.Check] = devInfo.CheckBox;
-                            string strTheStyleColName = string.Format("{0}{1}", Define.DataGridColumnName.Check, "_CellStyleInfo");
+                            string strTheStyleColName = string.Format("{0}{1}", Define.DataGridColumnName.Check, CELLSTYLECOL);
                             // The check cell stays enabled only for devices whose State is 2. All
                             // other states disable it.
                             if (devInfo.State == 2) {
@@ -671,35 +671,35 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                             break;
                         }
 
-                    case 436: { //状態
+                    case (int)Define.ColumnID.State: { //状態
                             rw[Define.DataGridColumnName.State] = devInfo.State;
                             break;
                         }
 
-                    case 446: { //状態
+                    case (int)Define.ColumnID.FWState: { //状態
                             rw[Define.DataGridColumnName.FWState] = devInfo.State;
                             break;
                         }
 
-                    case 410: { //IPアドレス
+                    case (int)Define.ColumnID.IPAddr: { //IPアドレス
                             rw[Define.DataGridColumnName.IPAddr] = devInfo.IpAddress;
                             string strIpAddrStringSortColName = string.Format("{0}{1}", Define.DataGridColumnName.IPAddr, "_Sort"); //ソート用
                             rw[strIpAddrStringSortColName] = IPAddress.NetworkToHostOrder(ConvertIp.ToInt(devInfo.IpAddress));
                             break;
                         }
 
-                    case 412: { //モデル
+                    case (int)Define.ColumnID.ModelName: { //モデル
                             rw[Define.DataGridColumnName.ModelName] = devInfo.ModelName;
                             break;
                         }
 
-                    case 413: { //MACアドレス
+                    case (int)Define.ColumnID.MacAddr: { //MACアドレス
                         {
                             rw[Define.DataGridColumnName.MacAddr] = ConvertMAC.ToString(devInfo.MacAddr, "-");
                             break;
                         }
                         }
-                    case 460: { //MACアドレス(IPS用)
+                    case (int)Define.ColumnID.MacAddrHidden: { //MACアドレス(IPS用)
                         {
                             rw[Define.DataGridColumnName.MacAddr] = ConvertMAC.ToString(devInfo.MacAddr, "-");
                             break;
@@ -707,90 +707,90 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                         }
 
 
-                    case 429:   // シリアルNo
-                    case 461: { //シリアルNo(IPS用)
+                    case (int)Define.ColumnID.SerialNo:   // シリアルNo
+                    case (int)Define.ColumnID.SerialNoHidden: { //シリアルNo(IPS用)
                             rw[Define.DataGridColumnName.SerialNo] = devInfo.SerialNo;
                             break;
                         }
 
-                    case 430:   // バージョン
-                    case 462: { //バージョン(IPS用)
+                    case (int)Define.ColumnID.Version:   // バージョン
+                    case (int)Define.ColumnID.VersionHidden: { //バージョン(IPS用)
                             rw[Define.DataGridColumnName.Version] = devInfo.Version;
                             break;
                         }
-                    case 457: { //FWアップデート　適用edition
+                    case (int)Define.ColumnID.ExtAppVersion: { //FWアップデート　適用edition
                             // This column shows the version to be applied, held in AfterVersion,
                             // in the shared Version column.
                             rw[Define.DataGridColumnName.Version] = devInfo.AfterVersion;
                             break;
                         }
-                    case 439: { //FWアップデート　現在のバージョン
+                    case (int)Define.ColumnID.Message: { //FWアップデート　現在のバージョン
                             rw[Define.DataGridColumnName.Message] = devInfo.Message;
                             break;
                         }
 
-                    case 440: { //FWアップデート(一致機器一括更新)　結果内容
+                    case (int)Define.ColumnID.Message_Red: { //FWアップデート(一致機器一括更新)　結果内容
                             rw[Define.DataGridColumnName.Message] = devInfo.Message;
-                            string strTheStyleColName = string.Format("{0}{1}", Define.DataGridColumnName.Message, "_CellStyleInfo");
+                            string strTheStyleColName = string.Format("{0}{1}", Define.DataGridColumnName.Message, CELLSTYLECOL);
                             rw[strTheStyleColName] = DataGridCustom.CELLSTYLE_RED;
                             break;
                         }
 
-                    case 441: { //FWアップデート完了通知結果
+                    case (int)Define.ColumnID.Message_NoColName: { //FWアップデート完了通知結果
                             rw[Define.DataGridColumnName.Message] = devInfo.Message;
                             break;
                         }
 
-                    case 450: { //FWアップデート完了通知	台数
+                    case (int)Define.ColumnID.Quantity: { //FWアップデート完了通知	台数
                             rw[Define.DataGridColumnName.Quantity] = devInfo.Quantity;
                             break;
                         }
 
-                    case 451: { //更新状況確認　現在のバージョン
+                    case (int)Define.ColumnID.CurrentVersion: { //更新状況確認　現在のバージョン
                             rw[Define.DataGridColumnName.CurrentVersion] = devInfo.Version;
                             break;
                         }
 
-                    case 452: { //更新状況確認　適用edition
+                    case (int)Define.ColumnID.LatestEdition: { //更新状況確認　適用edition
                             rw[Define.DataGridColumnName.LatestEdition] = devInfo.AfterVersion;
                             break;
                         }
 
-                    case 455: { //更新状況確認　進捗
+                    case (int)Define.ColumnID.ProgressBar: { //更新状況確認　進捗
                             rw[Define.DataGridColumnName.ProgressBar] = 0;
                             break;
                         }
 
-                    case 456: { // FW Version (Extended Camera)
+                    case (int)Define.ColumnID.ExtAppCurVersion: { // FW Version (Extended Camera)
                             rw[Define.DataGridColumnName.CurrentVersion] = devInfo.VersionExt;
                             break;
                         }
 
-                    case 458: { //拡張アプリ
+                    case (int)Define.ColumnID.ExtAppName: { //拡張アプリ
                             rw[Define.DataGridColumnName.ExtAppName] = devInfo.KMS_AppName;
                             break;
                         }
 
-                    case 459: { //FW ファイル名
+                    case (int)Define.ColumnID.FileName: { //FW ファイル名
                             // The file-name column is filled from ModelName.
                             rw[Define.DataGridColumnName.FileName] = devInfo.ModelName;
                             break;
                         }
-                    case 442: { //モデルNo
+                    case (int)Define.ColumnID.ModelNo: { //モデルNo
                             rw[Define.DataGridColumnName.ModelNo] = devInfo.ModelNo;
                             break;
                         }
 
-                    case 443: { //機種区分
+                    case (int)Define.ColumnID.DevType: { //機種区分
                             rw[Define.DataGridColumnName.DevType] = devInfo.DevType;
                             break;
                         }
 
-                    case 444: { //統合モデル番号
+                    case (int)Define.ColumnID.IntegrateModel: { //統合モデル番号
                             rw[Define.DataGridColumnName.IntegrateModel] = devInfo.IntegrateModel;
                             break;
                         }
-                    case 447: { //FW更新　プログレスバー
+                    case (int)Define.ColumnID.State_Process: { //FW更新　プログレスバー
                             rw[Define.DataGridColumnName.Process] = 0;
                             // The progress cell starts at 0 and becomes 4 only for a device that
                             // failed to update.
@@ -800,7 +800,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                             break;
                         }
 
-                    case 437: { //デバイス状態
+                    case (int)Define.ColumnID.DeviceState: { //デバイス状態
                             // The device-state cell gets 16 for HTTP devices and 32 for HTTPS
                             // devices.
                             if(!devInfo.Https) {
@@ -813,11 +813,11 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                         }
 
                     //Httpポート番号
-                    case 421: //Http
-                    case 422: //Rtsp
-                    case 423: //AuthT
-                    case 424: //Work
-                    case 463: //IPSポート
+                    case (int)Define.ColumnID.HttpEx:
+                    case (int)Define.ColumnID.HttpOnlyEx:
+                    case (int)Define.ColumnID.Http:
+                    case (int)Define.ColumnID.HttpOnly:
+                    case (int)Define.ColumnID.HttpHidden: //IPSポート
                         {
                             // All five port column IDs write HttpPort into the same Http column.
                             rw[Define.DataGridColumnName.Http] = devInfo.HttpPort;

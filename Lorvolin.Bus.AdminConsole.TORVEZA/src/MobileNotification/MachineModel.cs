@@ -1,4 +1,5 @@
 using System.Data;
+using Lorvolin.Bus.AdminConsole.TORVEZA;
 
 namespace MobileNotification.Model
 {
@@ -14,10 +15,10 @@ namespace MobileNotification.Model
             using (var connection = Database.Open())
             using (var command = connection.CreateCommand())
             {
-                command.CommandText = "SELECT machine_id, machine_model, machine_host, machine_port, machine_user, machine_password, machine_ssl FROM t_machines ORDER BY machine_id";
+                command.CommandText = "SELECT machine_id, machine_model, machine_host, machine_port, machine_user, machine_password, machine_ssl FROM " + Define.TABLE_MACHINE + " ORDER BY machine_id";
                 using (var reader = command.ExecuteReader())
                 {
-                    var table = new DataTable("t_machines");
+                    var table = new DataTable(Define.TABLE_MACHINE);
                     table.Load(reader);
                     return table;
                 }
