@@ -48,7 +48,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
             ServiceIdFgBrush = System.Windows.Media.Brushes.Black;
             OkButtonEnable = false;
             IsLoaded = false;
-            PasswordStateFgBrush = System.Windows.Media.Brushes.Black; ; 
+            PasswordStateFgBrush = System.Windows.Media.Brushes.Black;
         }
 
         #endregion Constructor
@@ -294,14 +294,10 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                 // OK is disabled both before loading and in finally, because assigning the loaded
                 // name, port and passwords runs CheckOkBtnEnable, which could enable it.
                 OkButtonEnable = false;
-                var ret = Task.Run(() =>
+                BasicSetting = await Task.Run(() =>
                 {
                     return BasicSettingModel.GetSetting();
                 });
-
-                await ret;
-                // ret has already completed, so Result returns at once without blocking.
-                BasicSetting = ret.Result;
                 if (BasicSetting != null)
                 {
                     NotificationToolNameValue = BasicSetting.tool_name;
@@ -323,7 +319,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                                        string.Empty,
                                        System.Reflection.MethodBase.GetCurrentMethod().Name,
                                        "基本設定画面読み込む",
-                                       ex.Message.ToString(),
+                                       ex.Message,
                                        "", ""
                                        );
                 // Returns -1 on any failure and 1 on success, so callers check the sign.
@@ -449,7 +445,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                                        string.Empty,
                                        System.Reflection.MethodBase.GetCurrentMethod().Name,
                                        "通知サービスIDの有効性チェック",
-                                       ex.Message.ToString(),
+                                       ex.Message,
                                        "", ""
                                        );
             }
@@ -516,7 +512,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                              string.Empty,
                              System.Reflection.MethodBase.GetCurrentMethod().Name,
                              "認証情報ファイルを読み込む",
-                             ex.Message.ToString(),
+                             ex.Message,
                              "", ""
                              );
             }
@@ -608,19 +604,13 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                                 );
 
             Utility.OpenProgressWindow(Define.WORD_ID_LOADING, string.Empty);
-            // bIsUpdatePort stays true unless the port check fails; on failure the port is not
-            // written, but the other fields are still saved.
-            var bIsUpdatePort = true;
-            var svCheckResult = true;
-            await Task.Run(() =>
+            // bIsUpdatePort is false when the port check fails; then the port is not written, but
+            // the other fields are still saved.
+            var bIsUpdatePort = await Task.Run(() =>
             {
-                svCheckResult = ServiceStartCheck();
+                return ServiceStartCheck();
             });
 
-            if(!svCheckResult)
-            {
-                bIsUpdatePort = false;
-            }
             // The re-entry guard is checked only after the awaited port check, so a second click
             // can start a second port check before this flag is seen.
             if (OkProcessing)
@@ -691,7 +681,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                 }
             }
 
-            var ret = Task.Run(() =>
+            var iRet = await Task.Run(() =>
             {
                 try
                 {
@@ -707,8 +697,6 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                 }
             });
 
-            await ret;
-            var iRet = ret.Result;
             SharedInstance.AppLog.Write(LogLevel.INFO,
                                         System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name,
                                         string.Empty,
@@ -839,7 +827,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
             if (InputCheck.LengthCheck(Password, 8, 32) == 1)
             {
                 AddError("Password",
-                                    string.Format(Lorvolin.Bus.AdminConsole.AcCommon.SharedInstance.Wording.GetWord(11150042),
+                                    string.Format(SharedInstance.Wording.GetWord(11150042),
                                     "8"));
                 IsEnableRePassword = false;
             }
@@ -866,7 +854,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                     this.RePasswordValidate();
                 }
             }
-            RaisePropertyChanged((nameof(this.Password)));
+            RaisePropertyChanged(nameof(this.Password));
 
         }
 

@@ -36,7 +36,6 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
             foreach (DataRow dr in dt.Rows) {
                 // データ取得
                 object chk = null;
-                object strTmp = string.Empty;
 
                 // デバイス分ループ
                 foreach (int idx in devDataDic.Keys) {
@@ -131,10 +130,9 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                                     // state 0, not for state 2.
                                     if (appInfo.RegKeyState == 0) {
                                         // 認証処理の完了前なら試用ライセンス残日数があるかもしれないので太字
-                                        string strTheStyleUpdateKeyNumCol = string.Format("{0}{1}{2}", supportApp.ExtKind, AKIDCOL, CELLSTYLECOL);
                                         // As with the key number, the style column is assumed to
                                         // exist whenever the value column does.
-                                        dr[strTheStyleUpdateKeyNumCol] = DataGridCustom.CELLSTYLE_BOLD;
+                                        dr[strAkIdColCellStyleColName] = DataGridCustom.CELLSTYLE_BOLD;
                                     }
                                 } else {
                                     dr[strAkIdColName] = string.Empty;
@@ -157,10 +155,9 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                                     dr[strCryptIdColName] = Utility.Delimit4digitInHyphen(appInfo.CryptNo);
                                     if (appInfo.RegKeyState == 0) {
                                         // 認証処理の完了前なら試用ライセンス残日数があるかもしれないので太字
-                                        string strTheStyleUpdateKeyNumCol = string.Format("{0}{1}{2}", supportApp.ExtKind, CRYPTIDCOL, CELLSTYLECOL);
                                         // Same assumption: the CryptID style column must exist
                                         // alongside the CryptID column.
-                                        dr[strTheStyleUpdateKeyNumCol] = DataGridCustom.CELLSTYLE_BOLD;
+                                        dr[strCryptIdColCellStyleColName] = DataGridCustom.CELLSTYLE_BOLD;
                                     }
                                 } else {
                                     dr[strCryptIdColName] = string.Empty;
@@ -178,7 +175,6 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
         /// <param name="dt"></param>
         /// <param name="devData"></param>
         public void PackDataTableUnit(ref DataTable dt, DevSettingData devData, ItemWordCtrl objItemWordCtrl = null) {
-            object strTmp = string.Empty;
             int row = 0;
 
                 // One grid row is added per recognition result, in list order. The No. column
@@ -189,9 +185,6 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                     // Columns are filled in the order of _colIDList. IDs not handled here fall to
                     // default and leave those cells unset.
                     foreach (var kind in _colIDList) {
-                        StringBuilder strBld = new StringBuilder();
-                        ExtensionAppInfo extAppInfo = new ExtensionAppInfo();
-
                         switch (kind) {
                             // No.
                             case (int)Define.ColumnID.Index: {
@@ -209,7 +202,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                                 }
                             // 認識結果
                             case (int)Define.ColumnID.RecognitionResult: {
-                                    strBld = new StringBuilder();
+                                    StringBuilder strBld = new StringBuilder();
                                     // The two-line reading is built only when all four plate parts
                                     // are non-empty. Otherwise a fixed wording is shown in their
                                     // place.
@@ -554,7 +547,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                         // 4320/60/24 = 3.0, shown as 3 days; 4321 minutes gives about 3.0007,
                         // shown as 4 days; 1 minute is shown as 1 day. The division is done in
                         // double so the part-day is not lost before Math.Ceiling.
-                        int remainDays = (int)Math.Ceiling((((devAppInfo.RemainTraialTime / 60d) / 24d))); // 1日未満は切り上げ 4320(分)/60(分/時)/24(時/日)=4.5(日) ⇒ 5(日)
+                        int remainDays = (int)Math.Ceiling(devAppInfo.RemainTraialTime / 60d / 24d); // 1日未満は切り上げ 4320(分)/60(分/時)/24(時/日)=4.5(日) ⇒ 5(日)
                         rtnVal = string.Format(SharedInstance.Wording.GetWord(13600012), remainDays.ToString());//試用{0}日
                     } else { // 試用期間終了
                         rtnVal = SharedInstance.Wording.GetWord(13600013);//「試用終了」

@@ -1311,11 +1311,11 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                     // runs again. The column name is then set to the identifier, overriding what
                     // the builder set.
                     case (int)Define.ColumnID.CheckBoxNotify:
-                        tempDT = this.MakeCheckBoxColumnWithTitle(AcCommon.SharedInstance.Wording.GetWord((int)MessageId.M140000013));
+                        tempDT = this.MakeCheckBoxColumnWithTitle(SharedInstance.Wording.GetWord((int)MessageId.M140000013));
                         tempDT.ColumnName = Define.DataGridColumnName.NotifyAllow;
                         break;
                     case (int)Define.ColumnID.CheckBoxThumbnail:
-                        tempDT = this.MakeCheckBoxColumnWithTitle(AcCommon.SharedInstance.Wording.GetWord((int)MessageId.M137000006));
+                        tempDT = this.MakeCheckBoxColumnWithTitle(SharedInstance.Wording.GetWord((int)MessageId.M137000006));
                         tempDT.ColumnName = Define.DataGridColumnName.ThumbnailAllow;
                         break;
                 }

@@ -339,7 +339,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                                     _ipDuplicateMgr.AddIPData((string)row["machine_host"], maxNxtidx);//重複IPに組込む
 
                                     //NoticeAlarmOnOff状態の設定
-                                    int newFlg = HttpHelper.GetNoticeAlarmOnOff(Convert.ToInt32(row["machine_ssl"])==1?true:false,(string)row["machine_host"], (string)row["machine_port"], (string)row["machine_user"], (string)row["machine_password"]) ? 1 : 0;
+                                    int newFlg = HttpHelper.GetNoticeAlarmOnOff(Convert.ToInt32(row["machine_ssl"]) == 1,(string)row["machine_host"], (string)row["machine_port"], (string)row["machine_user"], (string)row["machine_password"]) ? 1 : 0;
                                     // The same flag is written to both the plain and the WithVal
                                     // properties so the two start out equal.
                                     newData.SetItemValue(DevSettingData.DeviceProperty.VmsNoticeAlarmFlg, newFlg);
