@@ -42,7 +42,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                 {
                     case (int)Define.ColumnID.UniqID:
                         // The *_DevData builders serve the device-settings grid. The builders
-                        // without that suffix, from UniqIDCol onward, serve the other device
+                        // without that suffix, from Index onward, serve the other device
                         // grids.
                         tempDT = this.MakeUniqIdColumn_DevData();
                         break;
@@ -1027,7 +1027,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                         break;
 
                     case (int)Define.ColumnID.Version:
-                    // VersionCol and ChkVersionCol produce identical columns.
+                    // Version and ExtAppVersion produce identical columns.
                     case (int)Define.ColumnID.ExtAppVersion:
                         tempDT = this.MakeVersionColumn();
                         break;
@@ -1128,7 +1128,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                         tempDT = this.MakeProgressBarColumn();
                         break;
 
-                    // CurrVersionCol reuses the CurrentVersionCol builder, so both give the same
+                    // ExtAppCurVersion reuses the CurrentVersion builder, so both give the same
                     // column.
                     case (int)Define.ColumnID.ExtAppCurVersion:
                         tempDT = this.MakeCurrentVersionColumn();

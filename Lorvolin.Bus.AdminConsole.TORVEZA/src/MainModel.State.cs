@@ -7,10 +7,6 @@ using Lorvolin.Bus.AdminConsole.AcSettingCtrl.Model;
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
 using MaterialDesignThemes.Wpf;
 
-namespace Lorvolin.Bus.AdminConsole.TORVEZA.DataGridRefresh
-{
-}
-
 namespace Lorvolin.Bus.AdminConsole.TORVEZA
 {
     /// <summary>

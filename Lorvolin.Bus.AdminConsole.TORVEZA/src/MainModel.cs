@@ -5,7 +5,6 @@ using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcSettingCtrl;
 using Lorvolin.Bus.AdminConsole.AcSettingCtrl.Model;
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
-using Lorvolin.Bus.AdminConsole.TORVEZA.DataGridRefresh;
 using System;
 using System.Collections.Generic;
 using System.Data;
