@@ -20,7 +20,7 @@ namespace Tests
             device.SetItemValueFlag(Prop.Index, index);
             device.SetItemValue(Prop.Selected, true);
             device.SetItemValue(Prop.host, host);
-            device.SetItemValue(Prop.poort, "80");
+            device.SetItemValue(Prop.port, "80");
             device.SetItemValue(Prop.userPass, password);
             return device;
         }
@@ -49,8 +49,8 @@ namespace Tests
         {
             var model = Model();
             var changed = Device(3, "127.0.0.1", "secret");
-            changed.SetItemBeforeValue(Prop.poort, "80");
-            changed.SetItemValue(Prop.poort, "8080");
+            changed.SetItemBeforeValue(Prop.port, "80");
+            changed.SetItemValue(Prop.port, "8080");
             var failed = Device(7, "127.0.0.2", string.Empty);
             failed.DiffErrorDeviceProperty.Add(Prop.host);
             model.DevDataDic.Add(3, changed);
@@ -107,7 +107,7 @@ namespace Tests
         [Fact]
         public void ExtAppListFillsTheCellsOfTheDevicesApps()
         {
-            DataRow row = ExtAppRow(new ExtensionAppInfo { ExtKind = "xae200", IsSupport = true, AplVersion = "1.02", InstallId = "77", RegKeyState = 0, RemainTraialTime = 4321, RegistrationKey = "ABCD1234EFGH", AkNo = "11112222" });
+            DataRow row = ExtAppRow(new ExtensionAppInfo { ExtKind = "xae200", IsSupport = true, AplVersion = "1.02", InstallId = "77", RegKeyState = 0, RemainTrialTime = 4321, RegistrationKey = "ABCD1234EFGH", AkNo = "11112222" });
 
             Assert.Equal("Trial: 4 days left", row["xae200"]);
             Assert.Equal("1.02", row["xae200" + DGDataManager.VERSIONCOL]);
@@ -144,7 +144,7 @@ namespace Tests
         public void InstallAppStateShowsTrialDaysRoundedUp(bool isSupport, string installId, int keyState, int minutes, string expected)
         {
             TestData.UseFreshDataFolder();
-            var app = new ExtensionAppInfo { IsSupport = isSupport, InstallId = installId, RegKeyState = keyState, RemainTraialTime = minutes };
+            var app = new ExtensionAppInfo { IsSupport = isSupport, InstallId = installId, RegKeyState = keyState, RemainTrialTime = minutes };
             Assert.Equal(installId == "" ? "Serial number error" : expected, new DGDataManager().GetInstallAppState(app));
         }
 

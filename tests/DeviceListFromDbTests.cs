@@ -59,9 +59,9 @@ namespace Tests
                 DevSettingData cam = model.DevDataDic[1];
                 DevSettingData rec = model.DevDataDic[2];
                 Assert.Equal(new object[] { "CamG500", true, "127.0.0.1", camera.Port.ToString(), "admin", "secret", 1, 1, (int)SystemAdmin.SecureNetworkType.On, "", (int)SystemAdmin.NetworkIPValueType.Static },
-                    Items(cam, P.model_name, P.Selected, P.host, P.poort, P.userAcc, P.userPass, P.Index, P.VmsNoticeAlarmFlg, P.installsecure, P.ntp, P.ipType));
+                    Items(cam, P.model_name, P.Selected, P.host, P.port, P.userAcc, P.userPass, P.Index, P.VmsNoticeAlarmFlg, P.installsecure, P.ntp, P.ipType));
                 Assert.Equal(new object[] { "NX400", true, "127.0.0.1", recorderPort.ToString(), "rec", "recpass", 2, 0, (int)SystemAdmin.SecureNetworkType.Off, "0.0.0.0", "0.0.0.0", (int)SystemAdmin.NetworkIPValueType.DHCP },
-                    Items(rec, P.model_name, P.Selected, P.host, P.poort, P.userAcc, P.userPass, P.Index, P.VmsNoticeAlarmFlg, P.installsecure, P.ntp, P.ntp2, P.ipType));
+                    Items(rec, P.model_name, P.Selected, P.host, P.port, P.userAcc, P.userPass, P.Index, P.VmsNoticeAlarmFlg, P.installsecure, P.ntp, P.ntp2, P.ipType));
                 Assert.False(rec.GetValueChangeFlag(P.ipType));
 
                 var table = (DataTable)model.GetDeviceListData().Single().Value;

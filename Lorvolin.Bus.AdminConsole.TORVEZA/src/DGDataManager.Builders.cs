@@ -216,13 +216,13 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
         private DataGridCustomColumnData MakeHighBrightnessPixelColumn() => MakeColumn(Define.DataGridColumnName.HighBrightnessPixel, (int)Define.ColumnID.HighBrightnessPixel);
         private DataGridCustomColumnData MakePlateWidthColumn() => MakeColumn(Define.DataGridColumnName.PlateWidth, (int)Define.ColumnID.PlateWidth);
         private DataGridCustomColumnData MakePPMColumn() => MakeColumn(Define.DataGridColumnName.PPM, (int)Define.ColumnID.PPM);
-        private DataGridCustomColumnData MakeBrightnessDefferenceColumn() => MakeColumn(Define.DataGridColumnName.BrightnessDifference, (int)Define.ColumnID.BrightnessDifference);
+        private DataGridCustomColumnData MakeBrightnessDifferenceColumn() => MakeColumn(Define.DataGridColumnName.BrightnessDifference, (int)Define.ColumnID.BrightnessDifference);
         private DataGridCustomColumnData MakeVehicleIDColumn() => MakeColumn(Define.DataGridColumnName.VehicleID, (int)Define.ColumnID.VehicleID);
         private DataGridCustomColumnData MakeAdviceColumn() => MakeColumn(Define.DataGridColumnName.Advice, (int)Define.ColumnID.Advice);
         private DataGridCustomColumnData MakeIPaddrAfterChangeColumn() => MakeColumn(Define.DataGridColumnName.IPAddrAfterChange, (int)Define.ColumnID.IpAddr_AfterChange);
         private DataGridCustomColumnData MakeSubnetAfterChangeColumn() => MakeColumn(Define.DataGridColumnName.SubNetAfterChange, (int)Define.ColumnID.SubNet_AfterChange);
         private DataGridCustomColumnData MakeGatewayAfterChangeColumn() => MakeColumn(Define.DataGridColumnName.GatewayAfterChange, (int)Define.ColumnID.Gateway_AfterChange);
-        private DataGridCustomColumnData MakeHTTPAfterChangexColumn() => MakeColumn(Define.DataGridColumnName.HttpAfterChange, (int)Define.ColumnID.Http_AfterChange);
+        private DataGridCustomColumnData MakeHTTPAfterChangeColumn() => MakeColumn(Define.DataGridColumnName.HttpAfterChange, (int)Define.ColumnID.Http_AfterChange);
         private DataGridCustomColumnData MakeLandTransportBranchColumn() => MakeColumn(Define.DataGridColumnName.LandTransportBranch, (int)Define.ColumnID.LandTransportBranch);
         private DataGridCustomColumnData MakeCarTypeColumn() => MakeColumn(Define.DataGridColumnName.CarType, (int)Define.ColumnID.CarType);
         private DataGridCustomColumnData MakeTypeColumn() => MakeColumn(Define.DataGridColumnName.Type, (int)Define.ColumnID.Type);

@@ -541,13 +541,13 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA {
                 case 2: // 認証エラー
                     // A remaining trial time of zero or below goes to the trial-ended wording and
                     // returns at once. Only a positive remaining time reaches the day count.
-                    if (devAppInfo.RemainTraialTime > 0) {
+                    if (devAppInfo.RemainTrialTime > 0) {
                         // Trial time is held in minutes and rounded up to whole days, so any
                         // part-day left counts as a full day. For example, 4320 minutes gives
                         // 4320/60/24 = 3.0, shown as 3 days; 4321 minutes gives about 3.0007,
                         // shown as 4 days; 1 minute is shown as 1 day. The division is done in
                         // double so the part-day is not lost before Math.Ceiling.
-                        int remainDays = (int)Math.Ceiling(devAppInfo.RemainTraialTime / 60d / 24d); // 1日未満は切り上げ 4320(分)/60(分/時)/24(時/日)=4.5(日) ⇒ 5(日)
+                        int remainDays = (int)Math.Ceiling(devAppInfo.RemainTrialTime / 60d / 24d); // 1日未満は切り上げ 4320(分)/60(分/時)/24(時/日)=4.5(日) ⇒ 5(日)
                         rtnVal = string.Format(SharedInstance.Wording.GetWord(13600012), remainDays.ToString());//試用{0}日
                     } else { // 試用期間終了
                         rtnVal = SharedInstance.Wording.GetWord(13600013);//「試用終了」

@@ -1255,7 +1255,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                         break;
 
                     case (int)Define.ColumnID.BrightnessDifference:
-                        tempDT = this.MakeBrightnessDefferenceColumn();
+                        tempDT = this.MakeBrightnessDifferenceColumn();
                         break;
 
                     case (int)Define.ColumnID.VehicleID:
@@ -1276,7 +1276,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                         tempDT = this.MakeGatewayAfterChangeColumn();
                         break;
                     case (int)Define.ColumnID.Http_AfterChange:
-                        tempDT = this.MakeHTTPAfterChangexColumn();
+                        tempDT = this.MakeHTTPAfterChangeColumn();
                         break;
                     case (int)Define.ColumnID.LandTransportBranch:
                         tempDT = this.MakeLandTransportBranchColumn();

@@ -216,10 +216,10 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
             // MaterialDesign theme.
             Theme theme = Theme.Create(ThemeLorD, primaryColor, primaryColor);
 
-            PaletteHelper palateHelper = new PaletteHelper();
+            PaletteHelper paletteHelper = new PaletteHelper();
             // The MaterialDesign palette and the MahApps theme below are changed separately; both
             // must run so the two libraries match.
-            palateHelper.SetTheme(theme);
+            paletteHelper.SetTheme(theme);
 
             // baseTheme is "BaseDark" or "BaseLight", the names passed to MahApps for its base
             // theme.
@@ -274,7 +274,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
                                     newData.SetItemValue(DevSettingData.DeviceProperty.host, (string)row["machine_host"]);
 
                                     //ポート
-                                    newData.SetItemValue(DevSettingData.DeviceProperty.poort, (string)row["machine_port"]);
+                                    newData.SetItemValue(DevSettingData.DeviceProperty.port, (string)row["machine_port"]);
 
                                     //ユーザー名
                                     newData.SetItemValue(DevSettingData.DeviceProperty.userAcc, (string)row["machine_user"]);
@@ -430,7 +430,7 @@ namespace Lorvolin.Bus.AdminConsole.TORVEZA
             showColList.Add((int)DevSettingData.DeviceProperty.FwVersion);
             showColList.Add((int)DevSettingData.DeviceProperty.ColSerialNo);
             showColList.Add((int)DevSettingData.DeviceProperty.ColConnState);
-            showColList.Add((int)DevSettingData.DeviceProperty.SslBackPortSelectdIndex);
+            showColList.Add((int)DevSettingData.DeviceProperty.SslBackPortSelectedIndex);
             showColList.Add((int)DevSettingData.DeviceProperty.camhost);
             showColList.Add((int)DevSettingData.DeviceProperty.ColSubnetMask);
             showColList.Add(GetColIDHTTP());

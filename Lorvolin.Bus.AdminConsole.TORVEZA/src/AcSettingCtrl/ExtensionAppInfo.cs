@@ -13,6 +13,6 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
         public string CryptNo { get; set; } = string.Empty;
         public string InstallId { get; set; } = string.Empty;
         /// <summary>Remaining trial time in minutes.</summary>
-        public int RemainTraialTime { get; set; }
+        public int RemainTrialTime { get; set; }
     }
 }
