@@ -1,6 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
 namespace PSALARM32
 {
 	public class PSALARMWrapper : IDisposable
@@ -37,7 +35,7 @@ namespace PSALARM32
 			this.m_delegate_error(errorCode, description);
 		}
 
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected virtual void Dispose(bool disposing)
 		{
 			// The native receiver is released only on explicit Dispose; the false path does
 			// nothing.
